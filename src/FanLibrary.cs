@@ -28,9 +28,9 @@ namespace Source
         /// </returns>
         static public int GetFanGraphKruger(string model, short graphType, string path, short index, double DpiGraph)
         {
-            // Indexes at or beyond the fan count return -1 before any chart options on a stored
+            // Indexes outside the fan list return -1 before any chart options on a stored
             // fan are changed.
-            if(index >= CKruger.Fans.Count)
+            if(index < 0 || index >= CKruger.Fans.Count)
             return -1;
             
             KrugerFan fan = CKruger.Fans[index];

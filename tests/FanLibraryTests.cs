@@ -1,0 +1,24 @@
+using System.Drawing;
+using Paramet.Cheetah2.Kruger;
+using Source;
+using Xunit;
+
+public class FanLibraryTests
+{
+	static KrugerFan NewFan()
+	{
+		return new KrugerFan { Flow = new[] { 2000.0, 4000, 6000, 8000 }, Pressure = new[] { 900.0, 800, 600, 300 }, Power = new[] { 0.9, 1.3, 1.6, 1.7 }, Rpm = 1450 };
+	}
+
+	[Fact]
+	public void GraphIsSavedAndIndexOutOfRangeMisses()
+	{
+		CKruger.Fans.Add(NewFan());
+		string path = "graph.bmp";
+		Assert.Equal(0, CKruger.GetFanGraphKruger("", 0, path, 0, 96));
+		using (Bitmap bitmap = new Bitmap(path))
+			Assert.Equal(new Size(850, 700), bitmap.Size);
+		Assert.Equal(-1, CKruger.GetFanGraphKruger("", 0, path, (short)CKruger.Fans.Count, 96));
+		Assert.Equal(-1, CKruger.GetFanGraphKruger("", 0, path, -1, 96));
+	}
+}
