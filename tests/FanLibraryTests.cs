@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using Paramet.Cheetah2.Kruger;
 using Source;
 using Xunit;
@@ -20,5 +22,23 @@ public class FanLibraryTests
 			Assert.Equal(new Size(850, 700), bitmap.Size);
 		Assert.Equal(-1, CKruger.GetFanGraphKruger("", 0, path, (short)CKruger.Fans.Count, 96));
 		Assert.Equal(-1, CKruger.GetFanGraphKruger("", 0, path, -1, 96));
+	}
+
+	static unsafe int Grade(string guid, double rpm, short type2)
+	{
+		IntPtr ansi = Marshal.StringToHGlobalAnsi(guid);
+		int grade = CComefri.GetERPDataComefri((sbyte*)ansi, 0.97, 0.85, 2.2, rpm, 1, type2);
+		Marshal.FreeHGlobal(ansi);
+		return grade;
+	}
+
+	[Fact]
+	public void ErpGradeFollowsTargetLines()
+	{
+		CComefri.m_FanListBySelection["erp"] = NewFan();
+		Assert.Equal(64, Grade("erp", 1450, 1));
+		Assert.Equal(56, Grade("erp", 2900, 1));
+		Assert.Equal(61, Grade("erp", 1450, 0));
+		Assert.Equal(-1, Grade("unknown", 1450, 1));
 	}
 }
