@@ -14,5 +14,6 @@ static class Program
 		CComefri.m_FanListBySelection["selection"] = fan;
 		IntPtr guid = Marshal.StringToHGlobalAnsi("selection");
 		Console.WriteLine(CComefri.GetERPDataComefri((sbyte*)guid, 0.97, 0.85, 2.2, 1450, 1, 1));
+		Console.WriteLine(CComefri.DeleteCalcIDComefri("selection"));
 	}
 }

@@ -85,11 +85,10 @@ namespace Source
         /// </summary>
         static public int DeleteCalcIDComefri(string guid)
         {
-            // Only the first map holding the guid is cleared, so a guid present in both keeps its
-            // quantity entry.
             if (m_FanListBySelection.ContainsKey(guid))
             {
                 m_FanListBySelection.Remove(guid);
+                m_FanSelectionQuantity.Remove(guid);
                 return 0;
             }
             else if (m_FanSelectionQuantity.ContainsKey(guid))

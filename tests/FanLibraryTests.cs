@@ -41,4 +41,14 @@ public class FanLibraryTests
 		Assert.Equal(61, Grade("erp", 1450, 0));
 		Assert.Equal(-1, Grade("unknown", 1450, 1));
 	}
+
+	[Fact]
+	public void DeleteClearsBothMaps()
+	{
+		CComefri.m_FanListBySelection["delete"] = NewFan();
+		CComefri.m_FanSelectionQuantity["delete"] = 2;
+		Assert.Equal(0, CComefri.DeleteCalcIDComefri("delete"));
+		Assert.False(CComefri.m_FanListBySelection.ContainsKey("delete") || CComefri.m_FanSelectionQuantity.ContainsKey("delete"));
+		Assert.Equal(-1, CComefri.DeleteCalcIDComefri("delete"));
+	}
 }
