@@ -66,6 +66,8 @@ namespace Source
 			
 			// The file is always written as a bitmap, whatever extension the path has.
 			bitmap.Save(outputPath, outputFormat);
+			bitmap.Dispose();
+			contr.Dispose();
 			return 0;
         }
 	}
