@@ -50,13 +50,8 @@ namespace Source
 			}
 			fan.ChartOptions.ColorSelected = System.Drawing.Color.DarkRed;
 			ZedGraphControl contr = new ZedGraphControl();
-			
-			Charting chart = new Charting();
-			
-			Charting.CreateGraph(contr, (Fan)fan, (ChartOptions)null, false);
-			
-			
-			
+			Charting.CreateGraph(contr, fan, null, false);
+
 			string outputPath = String.Copy(path);
 
 			// The size is fixed at 850 by 700; only the resolution changes between calls.
