@@ -52,15 +52,13 @@ namespace Source
 			ZedGraphControl contr = new ZedGraphControl();
 			Charting.CreateGraph(contr, fan, null, false);
 
-			string outputPath = String.Copy(path);
-
 			// The size is fixed at 850 by 700; only the resolution changes between calls.
 			Bitmap bitmap = contr.MasterPane.GetImage(850, 700, (float)DpiGraph);
 
 			ImageFormat outputFormat = ImageFormat.Bmp;
 			
 			// The file is always written as a bitmap, whatever extension the path has.
-			bitmap.Save(outputPath, outputFormat);
+			bitmap.Save(path, outputFormat);
 			bitmap.Dispose();
 			contr.Dispose();
 			return 0;
